@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ASCII = StaticUtils.ASCII;
+namespace Flowgorithm;
 
 internal static partial class Stm
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+namespace Flowgorithm;
 
 internal static partial class Stm
 {

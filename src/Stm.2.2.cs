@@ -1,5 +1,6 @@
 using System;
 using System.Collections;					// for ArrayList
+namespace Flowgorithm;
 
 internal static partial class Stm
 {

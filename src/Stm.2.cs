@@ -2,9 +2,10 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Linq;
-using Exp;
+using static Exp;
 using Flowchart;
 using Generator;
+namespace Flowgorithm;
 
 static partial class Stm
 {

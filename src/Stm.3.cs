@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+namespace Flowgorithm;
 
 internal static partial class Stm
 {

@@ -5,9 +5,10 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Exp;
+using static Exp;
 using Flowchart;
 using Vector;
+namespace Flowgorithm;
 
 [System.Runtime.InteropServices.ComVisible(false)]
 internal static partial class Stm

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Vector;
+using Flowgorithm;
 
 namespace Flowchart {
 	/// <summary>
@@ -49,7 +50,7 @@ namespace Flowchart {
 		#endregion
 
 		#region Properties
-		public Stm.TextDirection TextDirection {
+		internal Stm.TextDirection TextDirection {
 			get {
 				return textDirection;
 			}

@@ -1,29 +1,19 @@
 using System.Runtime.InteropServices;
 
 namespace Flowgorithm {
-    [ComVisible(false)]
     partial class Stm {
         /// <summary>
         /// A vertical run of statements stacked top to bottom. lines[i] joins statements[i] to
         /// statements[i + 1], so only Count - 1 lines are ever laid out.
         /// </summary>
-        public class Block : Stm.Statement {
-            private Flowchart.ChartItemList lines;
-            private Stm.StatementList statements = new Stm.StatementList();
-
-            public int Count {
-                get {
-                    return statements.Count;
-                }
-            }
-
+        public partial class Block : Stm.Statement {
             /// <summary>
             /// Each statement's Order is its index. One line is made per statement and tagged with
             /// i + 1, the slot after statement i. The line after the last statement is never placed
             /// or added by Arrange.
             /// </summary>
             private void updateBaseItems() {
-                this.Clear();
+                base.Clear();
                 for (int i = 0; i < statements.Count; i++) {
                     statements[i].Order = i;
                     base.Add(statements[i]);
@@ -31,9 +21,7 @@ namespace Flowgorithm {
 
                 lines.Clear();
                 for (int i = 0; i < statements.Count; i++) {
-                    Flowchart.Line line = new Flowchart.Line(true,
-                        new Flowchart.Point(0, 0),
-                        new Flowchart.Point(0, 0));
+                    Flowchart.Line line = new Flowchart.Line(true);
                     line.Order = i;
                     line.Tag = new Stm.ChartTag(this, i + 1);
 
@@ -61,7 +49,7 @@ namespace Flowgorithm {
             /// at x = 50.
             /// </summary>
             public override void Arrange(Flowchart.Page page) {
-                this.Clear();
+                base.Clear();
 
                 int x, y;
 
@@ -115,7 +103,7 @@ namespace Flowgorithm {
 
                 //Add statements
                 for (int i = 0; i < statements.Count; i++) {
-                    this.Add(statements[i]);
+                    base.Add(statements[i]);
                 }
 
                 //Add lines after statements

@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using Stm;
+using static Flowgorithm.Stm;
 using Flowchart;
 using Vector;
 

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Flowgorithm.Stm;
-using Flowgorithm.GUI;
+using static Flowgorithm.Stm;
+using static Flowgorithm.GUI;
 
 namespace Flowgorithm
 {

@@ -1,4 +1,4 @@
-using GUI;
+using static Flowgorithm.GUI;
 using System;
 using System.ComponentModel;
 using System.Drawing;

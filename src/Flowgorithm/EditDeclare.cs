@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GUI;
+using static Flowgorithm.GUI;
 
 namespace Flowgorithm
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GUI;
+using static Flowgorithm.GUI;
 
 namespace Flowgorithm
 {

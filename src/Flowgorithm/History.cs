@@ -6,7 +6,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 namespace Flowgorithm {
-    [ComVisible(false)]
     partial class Stm {
         /// <summary>
         /// Records where pasted content came from. The source is the machine doing the paste, and

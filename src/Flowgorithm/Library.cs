@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 
-using Exp;
-using Stm;
+using static Exp;
+using static Flowgorithm.Stm;
 using Flowgorithm;
 
 namespace Flowgorithm

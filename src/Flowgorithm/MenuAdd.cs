@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Flowgorithm.Properties;
-using Stm;
+using static Flowgorithm.Stm;
 
 namespace Flowgorithm;
 

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 
 namespace Flowgorithm {
-    [ComVisible(false)]
     partial class Stm {
         public enum TextDirection {
             LeftToRight = 1,

@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Drawing;
 using Vector;
-using Exp;
-using Stm;
+using static Exp;
+using static Flowgorithm.Stm;
 
 namespace Flowgorithm
 {
