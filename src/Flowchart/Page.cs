@@ -296,15 +296,15 @@ namespace Flowchart {
 			width = width * Chart.Scale;
 			int height = Chart.Height + (Margin * 2);
 			height = height * Chart.Scale;
-			//				The width and height of the bitmap and the buffer match, it is not necessary
-			//				to redraw the image because it is already correct.
+			// When the buffer already has the full-chart size it holds the whole chart, so a copy
+			// of it is returned instead of rendering again.
 			if (bufferImage.Width != width || bufferImage.Height != height) {
 				Bitmap result = Chart.Create(new Rectangle(0, 0, width, height), Margin);
 				Chart.NotifiyRendered(this);
 				mustRedraw = false;
 				return result;
 			} else {
-				return new Bitmap(1, 1);
+				return new Bitmap(bufferImage);
 			}
 		}
 		#endregion		
