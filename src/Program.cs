@@ -114,7 +114,7 @@ internal static partial class Stm
             // Drops the last undo step when the function is unchanged since it was taken, so a
             // no-op edit leaves no empty undo entry.
             UndoShapshot snap = getSnapshot(DisplayFunction.Name);
-            if (undoStack.Top.IsEqualTo(snap))
+            if (undoStack.Top != null && undoStack.Top.IsEqualTo(snap))
             {
                 undoStack.Pop();
             }
@@ -150,9 +150,9 @@ internal static partial class Stm
             if (undoStack.Count >= 1)
             {
                 UndoShapshot snap = undoStack.Pop();
-                // The current state is captured under the snapshot's new name before restoring, so
-                // Redo can reverse a rename back to that name.
-                UndoShapshot current = getSnapshot(snap.NewName);
+                // The current state is captured under the snapshot's new name, with the names
+                // swapped, so Redo can reverse a rename back to that name.
+                UndoShapshot current = getSnapshot(snap.NewName, snap.OldName);
                 if (setToSnapshot(snap))
                 {
                     // An invalid snapshot means the function did not exist under that name, and
@@ -170,16 +170,16 @@ internal static partial class Stm
             if (redoStack.Count >= 1)
             {
                 UndoShapshot snap = redoStack.Pop();
-                // Redo captures under the old name, mirroring Undo, so the pair swaps the names
-                // each time.
-                UndoShapshot current = getSnapshot(snap.OldName);
+                // Redo mirrors Undo: it captures under the new name with the names swapped, so the
+                // pair swaps the names each time.
+                UndoShapshot current = getSnapshot(snap.NewName, snap.OldName);
                 if (setToSnapshot(snap))
                 {
                     if (current.IsValid)
                     {
                         undoStack.Push(current);
                     }
-                    this.Show(snap.NewName);
+                    this.Show(snap.OldName);
                 }
             }
         }
@@ -744,6 +744,7 @@ internal static partial class Stm
                 else if (interpreter.StackSize >= MaxStackSize)
                 {
                     stat = new Exp.Status.Data(Exp.Status.Code.StackOverflow);
+                    interpreter.Stop();
                 }
             }
             programExecutingLoop = false;

@@ -1133,7 +1133,7 @@ internal static partial class Stm
             // mismatch naming the Expression field.
             if (!value.IsNumber)
                 return new Exp.EvaluateResult(Exp.Status.Code.ShapeTypeMismatch,
-                    new Exp.Status.Field("Name", Exp.Status.Type.Name, "Output"),
+                    new Exp.Status.Field("Name", Exp.Status.Type.Name, "Turn"),
                     new Exp.Status.Field("Field", Exp.Status.Type.Name, "Expression"),
                     new Exp.Status.Field("Required Type", Exp.Status.Type.Name, "Number"),
                     new Exp.Status.Field("Actual Type", Exp.Status.Type.Name, value.TypeName()));

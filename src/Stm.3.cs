@@ -261,6 +261,7 @@ internal static partial class Stm
             startExpStatus = new Exp.Status.Data();
             endExpStatus = new Exp.Status.Data();
             stepExpStatus = new Exp.Status.Data();
+            StepExpressionText = stepExpText;
 
             head = new Flowchart.Shape(Flowchart.ShapeType.Hexagon, "For Loop");
             head.Tag = new ChartTag(this);

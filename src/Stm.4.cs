@@ -525,7 +525,7 @@ internal static partial class Stm
 			// the body has been figured out
 
 			this.trueLabel.Right = maxXoff - 1;
-			this.trueLabel.Top = this.head.Top - this.falseLabel.Height - 1;
+			this.trueLabel.Top = this.head.Top - this.trueLabel.Height - 1;
 
 			this.falseLabel.Right = maxXoff - 1;
 			this.falseLabel.Top = this.head.Bottom + 1;
@@ -877,10 +877,10 @@ internal static partial class Stm
 			// stay declared in environ when DuplicateDef is returned.
 			while ((k < strArr.GetLength(0)) && (dupName == ""))
 			{
-				if (environ.HasVariable(strArr[k]))
+				if (environ.HasVariable(strArr[k].Trim()))
 					dupName = strArr[k].Trim();
 				else
-					environ.LocalVariables.Add(new Exp.Variable(strArr[k], arraySize, this.Type, Exp.VariableCategory.Local));
+					environ.LocalVariables.Add(new Exp.Variable(strArr[k].Trim(), arraySize, this.Type, Exp.VariableCategory.Local));
 
 				k++;
 			}
@@ -1298,7 +1298,7 @@ internal static partial class Stm
 			if (!value.IsNumber)
 				return new Exp.EvaluateResult(
 					Exp.Status.Code.ShapeTypeMismatch,
-					new Exp.Status.Field("Name", Exp.Status.Type.Name, "Output"),
+					new Exp.Status.Field("Name", Exp.Status.Type.Name, "Forward"),
 					new Exp.Status.Field("Field", Exp.Status.Type.Name, "Expression"),
 					new Exp.Status.Field("Required Type", Exp.Status.Type.Name, "Number"),
 					new Exp.Status.Field("Actual Type", Exp.Status.Type.Name, value.TypeName()));
@@ -1469,7 +1469,7 @@ internal static partial class Stm
 			if (value.IsArray || value.IsNull)
 				return new Exp.EvaluateResult(
 					Exp.Status.Code.ShapeTypeMismatch,
-					new Exp.Status.Field("Name", Exp.Status.Type.Name, "Output"),
+					new Exp.Status.Field("Name", Exp.Status.Type.Name, "Write"),
 					new Exp.Status.Field("Field", Exp.Status.Type.Name, "Expression"),
 					new Exp.Status.Field("Required Type", Exp.Status.Type.Name, "String, Number"),
 					new Exp.Status.Field("Actual Type", Exp.Status.Type.Name, value.TypeName()));

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using static Exp;
 using Flowchart;
 using Vector;
+using Size = System.Drawing.Size;
 namespace Flowgorithm;
 
 [System.Runtime.InteropServices.ComVisible(false)]
@@ -299,12 +300,12 @@ internal static partial class Stm
 
             public bool IsLetter
             {
-                get { return Char.IsLetter(Char); }
+                get { return char.IsLetter(Char); }
             }
 
             public bool IsSymbolic
             {
-                get { return Char.IsPunctuation(Char) || Char.IsSymbol(Char); }
+                get { return char.IsPunctuation(Char) || char.IsSymbol(Char); }
             }
 
             public bool IsNull
@@ -850,7 +851,7 @@ internal static partial class Stm
             // explicitly tell program to continue
             if (!values[0].IsBoolean) // expression must result in a boolean result type
                 return new EvaluateResult(Status.Code.ShapeTypeMismatch,
-                                          new Status.Field("Name", Status.Type.Name, "If"),
+                                          new Status.Field("Name", Status.Type.Name, "Breakpoint"),
                                           new Status.Field("Field", Status.Type.Name, "Conditional"),
                                           new Status.Field("Required Type", Status.Type.Name, "Boolean"),
                                           new Status.Field("Actual Type", Status.Type.Name,

@@ -11,6 +11,7 @@ namespace Flowchart {
 		public int     AnchorOffsetX;
 		public int     AnchorOffsetBottom;
 		public int     AnchorOffsetTop;
+		public int     Order;
 
 		new public ChartItem this[int index] {
 			get {

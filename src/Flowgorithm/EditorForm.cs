@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using static Flowgorithm.Stm;
 using static Exp;
+using Size = System.Drawing.Size;
 using Microsoft.Win32;
 using System.Net;
 using System.Linq;
@@ -1006,7 +1007,7 @@ namespace Flowgorithm
             string result = "";
             for (i = 0; i < text.Length; i++)
             {
-                if (Char.IsControl(text[i]))
+                if (char.IsControl(text[i]))
                 {
                     result += ' ';
                 }
@@ -1188,9 +1189,8 @@ namespace Flowgorithm
         {
             LayoutChooser chooser = new LayoutChooser();
             chooser.ShowDialog();
-            // LayoutChoice.None means the dialog was closed without a choice, so the windows stay
-            // as they are.
-            if (chooser.Choice != LayoutChoice.None)
+            // Cancel means the dialog was closed without a choice, so the windows stay as they are.
+            if (chooser.Choice != GUI.Layout.Cancel)
             {
                 GUI.LayoutWindows(chooser.Choice);
             }

@@ -1093,7 +1093,7 @@ namespace Flowgorithm
 
             public void SetDimensions(int left, int top, int width, int height)
             {
-                Main.program.SetWindow(left, top, width, height);
+                Main.Program.SetWindow(left, top, width, height);
                 Refresh();
             }
         }

@@ -1533,7 +1533,9 @@ namespace Flowgorithm
             }
             else
             {
-                gen = expr;
+                // With no section the expression is parenthesised against the caller's
+                // neededPrec, so "(a + b) * c" keeps its parentheses.
+                gen = templateIncToPrec(expr, neededPrec, parent);
             }
             return gen;
         }

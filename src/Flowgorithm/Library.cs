@@ -4,6 +4,8 @@ using System.Runtime.InteropServices;
 
 using static Exp;
 using static Flowgorithm.Stm;
+using Call = Flowgorithm.Stm.Call;
+using ID = Flowgorithm.Stm.ID;
 using Flowgorithm;
 
 namespace Flowgorithm
@@ -621,7 +623,7 @@ namespace Flowgorithm
                                 result.Properties["variable"].Value = forLoop.Variable;
                                 result.Properties["start"].Value = forLoop.StartExpressionText;
                                 result.Properties["end"].Value = forLoop.EndExpressionText;
-                                result.Properties["direction"].Value = (forLoop.Direction == LoopDirection.Increment) ? "inc" : "dec";
+                                result.Properties["direction"].Value = (forLoop.Direction == LoopDirection.Increasing) ? "inc" : "dec";
                                 result.Properties["step"].Value = forLoop.StepExpressionText;
                                 result.Block = toPluginStatementList(forLoop.Body);
                             }
@@ -796,7 +798,7 @@ namespace Flowgorithm
                                 forLoop.StartExpressionText = result.Properties["start"].Value;
                                 forLoop.EndExpressionText = result.Properties["end"].Value;
                                 // Any value other than "dec", including a missing one, counts up.
-                                forLoop.Direction = (result.Properties["direction"].Value == "dec") ? LoopDirection.Decrement : LoopDirection.Increment;
+                                forLoop.Direction = (result.Properties["direction"].Value == "dec") ? LoopDirection.Decreasing : LoopDirection.Increasing;
                                 forLoop.StepExpressionText = result.Properties["step"].Value;
                                 forLoop.Body = fromPluginStatementList(result.Block);
                                 block.Add(forLoop);
@@ -941,6 +943,16 @@ namespace Flowgorithm
                 else
                 {
                     result = prog.ExecuteStatement();
+                    // Drains all pending output after every step: a run stops on a statement
+                    // before it runs, so the last Output's text is only queued when the run ends.
+                    // Only items whose Value is 0.0 or 1.0 are kept, and 1.0 means a newline
+                    // follows. Items with any other Value are discarded.
+                    while (!prog.Output.IsEmpty)
+                    {
+                        item = prog.Output.Dequeue();
+                        if (item.Value == 0.0 || item.Value == 1.0)
+                            console.Add(new ConsoleItem(item.Text, item.Value == 1.0));
+                    }
                     switch (result.Response)
                     {
                         case Stm.Program.ExecuteResponse.WaitInput:
@@ -955,17 +967,6 @@ namespace Flowgorithm
                             {
                                 status = new RunResult(ErrorCode.OutOfInputValues, "");
                                 executing = false;
-                            }
-                            break;
-                        case Stm.Program.ExecuteResponse.ConsoleUpdated:
-                            // Drains all pending output. Only items whose Value is 0.0 or 1.0 are
-                            // kept, and 1.0 means a newline follows. Items with any other Value
-                            // are discarded.
-                            while (!prog.Output.IsEmpty)
-                            {
-                                item = prog.Output.Dequeue();
-                                if (item.Value == 0.0 || item.Value == 1.0)
-                                    console.Add(new ConsoleItem(item.Text, item.Value == 1.0));
                             }
                             break;
                         case Stm.Program.ExecuteResponse.Completed:

@@ -373,7 +373,8 @@ namespace Flowgorithm
                 switch (value.Type)
                 {
                     case Exp.BaseType.Boolean:
-                    case Exp.BaseType.Number:
+                    case Exp.BaseType.Integer:
+                    case Exp.BaseType.Real:
                         return value.ToString();
 
                     case Exp.BaseType.String:
@@ -536,7 +537,7 @@ namespace Flowgorithm
                         new Exp.Status.Field[] {
                                 new Exp.Status.Field("Name", Exp.Status.Type.Name, "Open"),
                                 new Exp.Status.Field("Field", Exp.Status.Type.Name, "Expression"),
-                                new Exp.Status.Field("Required Type", Exp.Status.Type.Name, "String, Number"),
+                                new Exp.Status.Field("Required Type", Exp.Status.Type.Name, "String"),
                                 new Exp.Status.Field("Actual Type", Exp.Status.Type.Name, value.TypeName()) });
                 }
                 else if (!isValidFileName(file))
@@ -1555,7 +1556,7 @@ namespace Flowgorithm
 
 
                 // set up the captions
-                Captions["Assignment"] = "{Variable} = {Expression}";
+                Captions["Assign"] = "{Variable} = {Expression}";
                 // Captions are templates. Braced fields are filled in by SmartString in each
                 // statement's Prepare.
                 Captions["Call"] = "{Call}";

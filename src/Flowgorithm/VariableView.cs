@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using Vector;
 using static Exp;
+using Size = System.Drawing.Size;
 using static Flowgorithm.Stm;
 
 namespace Flowgorithm

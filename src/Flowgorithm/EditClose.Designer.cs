@@ -1,0 +1,175 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Flowgorithm
+{
+    partial class EditClose
+    {
+        private IContainer components = null;
+        private Label lblMode;
+        private Button btnCancel;
+        private Button btnOK;
+        private CustomOption optRead;
+        private CustomOption optWrite;
+        private Label lblShape;
+        private Label lblAbout;
+        private Label lblPad;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                this.components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            var resources = new ComponentResourceManager(typeof(EditClose));
+            this.lblMode = new Label();
+            this.btnCancel = new Button();
+            this.btnOK = new Button();
+            this.optRead = new CustomOption();
+            this.optWrite = new CustomOption();
+            this.lblShape = new Label();
+            this.lblAbout = new Label();
+            this.lblPad = new Label();
+            SuspendLayout();
+            // 
+            // lblMode
+            // 
+            this.lblMode.AutoEllipsis = true;
+            this.lblMode.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblMode.Location = new Point(16, 92);
+            this.lblMode.Name = "lblMode";
+            this.lblMode.Size = new Size(432, 32);
+            this.lblMode.TabIndex = 38;
+            this.lblMode.Text = "Choose the file to close.";
+            this.lblMode.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnCancel.Location = new Point(352, 212);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(96, 32);
+            this.btnCancel.TabIndex = 37;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            // 
+            // btnOK
+            // 
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnOK.Location = new Point(248, 212);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new Size(96, 32);
+            this.btnOK.TabIndex = 36;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
+            // 
+            // optRead
+            // 
+            this.optRead.Checked = false;
+            this.optRead.CheckedBackColor = SystemColors.Highlight;
+            this.optRead.CheckedBorderColor = SystemColors.ControlDark;
+            this.optRead.CheckmarkColor = SystemColors.HighlightText;
+            this.optRead.Icon = CustomOption.DisplayIcon.Circle;
+            this.optRead.Location = new Point(16, 128);
+            this.optRead.Mode = CustomOption.ClickMode.Radio;
+            this.optRead.Name = "optRead";
+            this.optRead.Padding = new Padding(0, 4, 0, 4);
+            this.optRead.ShowCheckMark = true;
+            this.optRead.Size = new Size(432, 32);
+            this.optRead.TabIndex = 30;
+            this.optRead.Text = "Read";
+            this.optRead.UncheckedBackColor = SystemColors.ControlLightLight;
+            this.optRead.UncheckedBorderColor = SystemColors.ControlDark;
+            // 
+            // optWrite
+            // 
+            this.optWrite.Checked = false;
+            this.optWrite.CheckedBackColor = SystemColors.Highlight;
+            this.optWrite.CheckedBorderColor = SystemColors.ControlDark;
+            this.optWrite.CheckmarkColor = SystemColors.HighlightText;
+            this.optWrite.Icon = CustomOption.DisplayIcon.Circle;
+            this.optWrite.Location = new Point(16, 164);
+            this.optWrite.Mode = CustomOption.ClickMode.Radio;
+            this.optWrite.Name = "optWrite";
+            this.optWrite.Padding = new Padding(0, 4, 0, 4);
+            this.optWrite.ShowCheckMark = true;
+            this.optWrite.Size = new Size(432, 32);
+            this.optWrite.TabIndex = 31;
+            this.optWrite.Text = "Write";
+            this.optWrite.UncheckedBackColor = SystemColors.ControlLightLight;
+            this.optWrite.UncheckedBorderColor = SystemColors.ControlDark;
+            // 
+            // lblShape
+            // 
+            this.lblShape.BackColor = Color.FromArgb(64, 128, 192);
+            this.lblShape.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblShape.ForeColor = Color.White;
+            this.lblShape.Location = new Point(0, 0);
+            this.lblShape.Name = "lblShape";
+            this.lblShape.Size = new Size(128, 80);
+            this.lblShape.TabIndex = 40;
+            this.lblShape.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblAbout
+            // 
+            this.lblAbout.AutoEllipsis = true;
+            this.lblAbout.BackColor = Color.FromArgb(32, 96, 160);
+            this.lblAbout.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblAbout.ForeColor = Color.White;
+            this.lblAbout.Location = new Point(128, 0);
+            this.lblAbout.Name = "lblAbout";
+            this.lblAbout.Padding = new Padding(0, 4, 0, 4);
+            this.lblAbout.Size = new Size(320, 80);
+            this.lblAbout.TabIndex = 41;
+            this.lblAbout.Text = "About Text";
+            this.lblAbout.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblPad
+            // 
+            this.lblPad.AutoEllipsis = true;
+            this.lblPad.BackColor = Color.FromArgb(64, 128, 192);
+            this.lblPad.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblPad.ForeColor = Color.White;
+            this.lblPad.Location = new Point(448, 0);
+            this.lblPad.Name = "lblPad";
+            this.lblPad.Size = new Size(16, 80);
+            this.lblPad.TabIndex = 45;
+            this.lblPad.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // EditClose
+            // 
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.ClientSize = new Size(463, 258);
+            this.Controls.Add(this.optWrite);
+            this.Controls.Add(this.optRead);
+            this.Controls.Add(this.lblPad);
+            this.Controls.Add(this.lblAbout);
+            this.Controls.Add(this.lblShape);
+            this.Controls.Add(this.lblMode);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "EditClose";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Close Properties";
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Flowgorithm
+{
+    partial class EditComment
+    {
+        private IContainer components = null;
+        private Label lblComment;
+        private Button btnCancel;
+        private Button btnOK;
+        private CustomTextBox txtComment;
+        private Label lblShape;
+        private Label lblAbout;
+        private Label lblPad;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                this.components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            var resources = new ComponentResourceManager(typeof(EditComment));
+            this.lblComment = new Label();
+            this.btnCancel = new Button();
+            this.btnOK = new Button();
+            this.txtComment = new CustomTextBox();
+            this.lblShape = new Label();
+            this.lblAbout = new Label();
+            this.lblPad = new Label();
+            SuspendLayout();
+            // 
+            // lblComment
+            // 
+            this.lblComment.AutoEllipsis = true;
+            this.lblComment.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblComment.Location = new Point(16, 92);
+            this.lblComment.Name = "lblComment";
+            this.lblComment.Size = new Size(432, 32);
+            this.lblComment.TabIndex = 38;
+            this.lblComment.Text = "Enter the comment text below.";
+            this.lblComment.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnCancel.Location = new Point(352, 268);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(96, 32);
+            this.btnCancel.TabIndex = 37;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            // 
+            // btnOK
+            // 
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnOK.Location = new Point(248, 268);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new Size(96, 32);
+            this.btnOK.TabIndex = 36;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
+            // 
+            // txtComment
+            // 
+            this.txtComment.BackColor = SystemColors.Window;
+            this.txtComment.BorderColor = SystemColors.ControlDark;
+            this.txtComment.ForeColor = SystemColors.WindowText;
+            this.txtComment.Location = new Point(16, 128);
+            this.txtComment.Multiline = true;
+            this.txtComment.Name = "txtComment";
+            this.txtComment.Padding = new Padding(4);
+            this.txtComment.Size = new Size(432, 124);
+            this.txtComment.TabIndex = 35;
+            // 
+            // lblShape
+            // 
+            this.lblShape.BackColor = Color.FromArgb(64, 128, 192);
+            this.lblShape.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblShape.ForeColor = Color.White;
+            this.lblShape.Location = new Point(0, 0);
+            this.lblShape.Name = "lblShape";
+            this.lblShape.Size = new Size(128, 80);
+            this.lblShape.TabIndex = 40;
+            this.lblShape.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblAbout
+            // 
+            this.lblAbout.AutoEllipsis = true;
+            this.lblAbout.BackColor = Color.FromArgb(32, 96, 160);
+            this.lblAbout.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblAbout.ForeColor = Color.White;
+            this.lblAbout.Location = new Point(128, 0);
+            this.lblAbout.Name = "lblAbout";
+            this.lblAbout.Padding = new Padding(0, 4, 0, 4);
+            this.lblAbout.Size = new Size(320, 80);
+            this.lblAbout.TabIndex = 41;
+            this.lblAbout.Text = "About Text";
+            this.lblAbout.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblPad
+            // 
+            this.lblPad.AutoEllipsis = true;
+            this.lblPad.BackColor = Color.FromArgb(64, 128, 192);
+            this.lblPad.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblPad.ForeColor = Color.White;
+            this.lblPad.Location = new Point(448, 0);
+            this.lblPad.Name = "lblPad";
+            this.lblPad.Size = new Size(16, 80);
+            this.lblPad.TabIndex = 45;
+            this.lblPad.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // EditComment
+            // 
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.ClientSize = new Size(463, 314);
+            this.Controls.Add(this.lblPad);
+            this.Controls.Add(this.lblAbout);
+            this.Controls.Add(this.lblShape);
+            this.Controls.Add(this.lblComment);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.txtComment);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "EditComment";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Comment Properties";
+            ResumeLayout(false);
+        }
+    }
+}
