@@ -131,11 +131,12 @@ internal static partial class Exp
         }
 
         /// <summary>
-        /// A stream of the scope the run was started in; null before any start.
+        /// A stream of the scope the run was started in. Before any start it is an empty stream of
+        /// its own, so a caller can drain the output of a run that failed before it began.
         /// </summary>
         public Stream GetStream(string name)
         {
-            return root == null ? null : root.Stream(name);
+            return root == null ? new Stream(name, false) : root.Stream(name);
         }
 
         /// <summary>

@@ -40,12 +40,14 @@ namespace Flowgorithm
 
         /// <summary>
         /// The program's folder and name with a .svg extension; an unsaved program is proposed
-        /// as Untitled in the export folder.
+        /// as Untitled in the export folder, or in the documents folder when there is none yet.
         /// </summary>
         private void ExportVector_Load(object sender, EventArgs e)
         {
             string name = FormsApp.GetBaseFileName(FileName ?? "");
             string folder = string.IsNullOrEmpty(FileName) ? FormsApp.StartFolderExport : FormsApp.GetFolder(FileName);
+            if (folder == "")
+                folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             if (name == "")
                 name = Main.Translation.Get("Name", "Untitled");
             txtFile.Text = Path.Combine(folder, name + ".svg");
