@@ -509,7 +509,7 @@ namespace Flowgorithm
             this.btnIgnoreBreakpoints.Margin = new Padding(2);
             this.btnIgnoreBreakpoints.Name = "btnIgnoreBreakpoints";
             this.btnIgnoreBreakpoints.Size = new Size(29, 36);
-            this.btnIgnoreBreakpoints.Text = "Layout Windows";
+            this.btnIgnoreBreakpoints.Text = "Ignore Breakpoints";
             this.btnIgnoreBreakpoints.Click += new System.EventHandler(this.btnIgnoreBreakpoints_Click);
             //
             // tsSep2
@@ -659,7 +659,7 @@ namespace Flowgorithm
             this.btnConsoleWindow.Margin = new Padding(2);
             this.btnConsoleWindow.Name = "btnConsoleWindow";
             this.btnConsoleWindow.Size = new Size(29, 36);
-            this.btnConsoleWindow.Text = "Layout Windows";
+            this.btnConsoleWindow.Text = "Console";
             this.btnConsoleWindow.Click += new System.EventHandler(this.btnConsoleWindow_Click);
             // 
             // btnTurtleGraphics
@@ -671,7 +671,7 @@ namespace Flowgorithm
             this.btnTurtleGraphics.Margin = new Padding(2);
             this.btnTurtleGraphics.Name = "btnTurtleGraphics";
             this.btnTurtleGraphics.Size = new Size(29, 36);
-            this.btnTurtleGraphics.Text = "Source Code Viewer";
+            this.btnTurtleGraphics.Text = "Turtle Graphics";
             this.btnTurtleGraphics.Click += new System.EventHandler(this.btnTurtleGraphics_Click);
             // 
             // btnCodeViewer

@@ -41,11 +41,6 @@ namespace Flowgorithm
         /// 8, so the table and the menu must keep the same length.
         /// </summary>
         private readonly int[] ScaleSize = new int[] { 100, 125, 150, 175, 200, 225, 250, 275, 300 };
-        /// <summary>
-        /// Starts at 0 by field default. scaleTo is the only place that assigns it, and scaleBy
-        /// steps from it.
-        /// </summary>
-        private int scaleIndex;
 
         private string bootFilePath;
         /// <summary>
@@ -650,11 +645,12 @@ namespace Flowgorithm
         }
 
         /// <summary>
-        /// A step that would leave 0 to 8 is ignored rather than clamped, unlike zoom.
+        /// Steps from the current scale (FormsApp.AppScale, as the settings set it at start). A step
+        /// that would leave 0 to 8 is ignored rather than clamped, unlike zoom.
         /// </summary>
         private void scaleBy(int delta)
         {
-            int newScaleIndex = scaleIndex + delta;
+            int newScaleIndex = Array.IndexOf(ScaleSize, FormsApp.AppScale) + delta;
             if (newScaleIndex >= 0 && newScaleIndex < this.ScaleSize.Length)
             {
                 scaleTo(newScaleIndex);
@@ -668,7 +664,6 @@ namespace Flowgorithm
         /// </summary>
         private void scaleTo(int newIndex)
         {
-            scaleIndex = newIndex;
             FormsApp.AppScale = ScaleSize[newIndex];
             GUI.ApplySettings();
             GUI.Editor.Footer = ScaleSize[newIndex].ToString() + "%";

@@ -246,6 +246,10 @@ namespace Flowgorithm
             prog = new Stm.Program();
             prog.SetShapes(chart.GenerateShapeList());
             prog.SetStyles(scheme);
+            // the chart captions (Main, End, type names, ...) of the default translation
+            int captions = Main.Translation.FindIndex("Captions");
+            for (int i = 0; captions != -1 && i < Main.Translation[captions].Count; i++)
+                prog.Captions[Main.Translation[captions][i].Key] = Main.Translation[captions][i].Text;
 
             console = new ArrayList();
             input = "";
@@ -525,6 +529,14 @@ namespace Flowgorithm
 
 
         /// <summary>
+        /// As a chart file is read: "true" in any case, or no value at all, is true.
+        /// </summary>
+        private static bool toBoolean(string text)
+        {
+            return text == "" || string.Compare(text, "true", true) == 0;
+        }
+
+        /// <summary>
         /// A null function, such as one looked up by a name that does not exist, gives a Function
         /// with only its ID set and no properties.
         /// </summary>
@@ -710,7 +722,7 @@ namespace Flowgorithm
                         case ID.Write:
                             {
                                 Write write = block[c] as Write;
-                                result.ID = "Write";
+                                result.ID = "write";
                                 result.Properties["expression"].Value = write.ExpressionText;
                             }
                             break;
@@ -722,13 +734,12 @@ namespace Flowgorithm
         }
 
         /// <summary>
-        /// Reverse of toPluginStatementList. The ID is matched after lower-casing, and statements
-        /// with an unknown ID are left out, so the resulting block can be shorter than the list
-        /// given.
+        /// Reverse of toPluginStatementList, added to the given block (a shape's own body, which
+        /// the shape draws). The ID is matched after lower-casing, and statements with an unknown
+        /// ID are left out, so the block can get fewer statements than the list has.
         /// </summary>
-        private static Stm.Block fromPluginStatementList(StatementList list)
+        private static Stm.Block fromPluginStatementList(StatementList list, Stm.Block block)
         {
-            Stm.Block block = new Stm.Block();
             {
                 for(int c = 0; c < list.Count; c ++)
                 {
@@ -744,9 +755,7 @@ namespace Flowgorithm
                         case "breakpoint":
                             Breakpoint breakpoint = new Breakpoint();
                             breakpoint.ExpressionText = result.Properties["expression"].Value;
-                            // Only the exact lower-case text "true" counts as true. Any other text
-                            // gives false.
-                            breakpoint.AlwaysBreak = (result.Properties["always"].Value == "true");
+                            breakpoint.AlwaysBreak = toBoolean(result.Properties["always"].Value);
                             block.Add(breakpoint);
                             break;
                         case "call":
@@ -787,7 +796,7 @@ namespace Flowgorithm
                             {
                                 DoLoop doLoop = new DoLoop();
                                 doLoop.ExpressionText = result.Properties["expression"].Value;
-                                doLoop.Body = fromPluginStatementList(result.Block);
+                                fromPluginStatementList(result.Block, doLoop.Body);
                                 block.Add(doLoop);
                             } 
                             break;
@@ -800,7 +809,7 @@ namespace Flowgorithm
                                 // Any value other than "dec", including a missing one, counts up.
                                 forLoop.Direction = (result.Properties["direction"].Value == "dec") ? LoopDirection.Decreasing : LoopDirection.Increasing;
                                 forLoop.StepExpressionText = result.Properties["step"].Value;
-                                forLoop.Body = fromPluginStatementList(result.Block);
+                                fromPluginStatementList(result.Block, forLoop.Body);
                                 block.Add(forLoop);
                             }
                             break;
@@ -823,8 +832,8 @@ namespace Flowgorithm
                             {
                                 IfBranch ifBranch = new IfBranch();
                                 ifBranch.ExpressionText = result.Properties["expression"].Value;
-                                ifBranch.TrueBlock = fromPluginStatementList(result.Block);
-                                ifBranch.FalseBlock = fromPluginStatementList(result.Else);
+                                fromPluginStatementList(result.Block, ifBranch.TrueBlock);
+                                fromPluginStatementList(result.Else, ifBranch.FalseBlock);
                                 block.Add(ifBranch);
                             }
                             break;
@@ -847,7 +856,7 @@ namespace Flowgorithm
                             {
                                 Output output = new Output();
                                 output.ExpressionText = result.Properties["expression"].Value;
-                                output.Newline = (result.Properties["newline"].Value == "true");
+                                output.Newline = toBoolean(result.Properties["newline"].Value);
                                 block.Add(output);
                             }
                             break;
@@ -879,7 +888,7 @@ namespace Flowgorithm
                             {
                                 WhileLoop whileLoop = new WhileLoop();
                                 whileLoop.ExpressionText = result.Properties["expression"].Value;
-                                whileLoop.Body = fromPluginStatementList(result.Block);
+                                fromPluginStatementList(result.Block, whileLoop.Body);
                                 block.Add(whileLoop);
                             }
                             break;
@@ -982,6 +991,11 @@ namespace Flowgorithm
             }
             while (executing && !halt);
 
+            // Only Halt leaves the loop still executing. A run that did not complete is dropped,
+            // so the next Run starts from the beginning.
+            if (executing)
+                status = new RunResult(ErrorCode.Halted, "");
+            prog.Reset();
             return status;
         }
 
@@ -1090,7 +1104,8 @@ namespace Flowgorithm
                 func.Parameters.Add(param);
             }
 
-            func.Body = fromPluginStatementList(function.Block);
+            func.Body.Clear();
+            fromPluginStatementList(function.Block, func.Body);
         }
 
         /// <summary>
@@ -1147,18 +1162,18 @@ namespace Flowgorithm
         }
 
         /// <summary>
-        /// Shows the function before exporting so that its layout and colours are current. Font
-        /// size and margin are fixed values for export only and stay set on the shared program
-        /// afterwards.
+        /// Sets the export font and margin, then shows the function so that its layout (made with
+        /// that font) and colours are current. Font size and margin are fixed values for export
+        /// only and stay set on the shared program afterwards.
         /// </summary>
         public static void ExportSVG(string functionName, string filePath, bool showBackground)
         {
             string version = "Created by Flowgorithm (http://flowchart-app.example)";
 
-            prog.Show(functionName);
-            prog.RefreshColors();
             prog.Font = FormsApp.FontGUI(32);
             prog.Margin = 4;
+            prog.Show(functionName);
+            prog.RefreshColors();
             prog.ExportSVG(filePath, version, showBackground);
         }
 

@@ -326,7 +326,7 @@ namespace Flowgorithm
 					break;
 				case Keys.F12:
 					if (FormsApp.SourceCodeAllowViewer)
-						GUI.Display(GUI.WindowID.Console);
+						GUI.Display(GUI.WindowID.SourceCode);
 					break;
 
 			}

@@ -237,7 +237,7 @@ namespace Flowgorithm
 
                     case Keys.F10: GUI.Display(GUI.WindowID.Console); break;
                     case Keys.F11: GUI.Display(GUI.WindowID.Turtle); break;
-                    case Keys.F12: if (FormsApp.SourceCodeAllowViewer) GUI.Display(GUI.WindowID.Console); break;
+                    case Keys.F12: if (FormsApp.SourceCodeAllowViewer) GUI.Display(GUI.WindowID.SourceCode); break;
 
                     case Keys.Subtract:
                         if (e.Control) GUI.VariableWatch.ZoomBy(-1);

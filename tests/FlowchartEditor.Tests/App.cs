@@ -19,6 +19,8 @@ namespace FlowchartEditor.Tests
     {
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "flowchart-tests-" + Guid.NewGuid().ToString("N"));
         public static readonly string StartChart = Path.Combine(Folder, "start.fprg");
+        // what the editor showed once the start was over (no initialiser: start() sets it)
+        public static string StartShown;
         private static readonly object started = start();
 
         private static object start()
@@ -47,7 +49,10 @@ namespace FlowchartEditor.Tests
                 // the start is over once Editor_Load has opened the chart given at start
                 if (editor != null && editor.IsHandleCreated && editor.Visible &&
                     (string)editor.Invoke((Func<string>)(() => FormsApp.FilePathProgram)) == args[0])
+                {
+                    StartShown = (string)editor.Invoke((Func<string>)(() => Main.Program.DisplayFunction.Name + "|" + Main.Program.Function(0).Body.Count));
                     return editor;
+                }
                 Thread.Sleep(50);
             }
             throw new TimeoutException("The editor window did not open", failure);
