@@ -64,7 +64,7 @@ namespace Vector {
 
 		/// <summary>
 		/// Outline in units with the arcs flattened; walking from start to end, counter-clockwise
-		/// bulges to the left of the chord as seen on screen.
+		/// bulges to the right of the chord as seen on screen.
 		/// </summary>
 		private PointF[] getOutline() {
 			if (outline != null)
