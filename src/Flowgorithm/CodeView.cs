@@ -71,7 +71,8 @@ namespace Flowgorithm {
 
 		/// <summary>
 		/// Setting a generator of the same Key keeps the existing instance and its generated lines,
-		/// so no regeneration is queued.
+		/// so no regeneration is queued. A template opened from a file (Key "custom") always
+		/// replaces the current one, since two files share that key.
 		/// </summary>
 		public CodeGenerator Generator {
 			get { return generator; }
@@ -82,8 +83,8 @@ namespace Flowgorithm {
 					mustRegenerate = true;
 					return;
 				}
-				// Generator language has changed
-				if (generator.Key != value.Key) {
+				// Generator language has changed, or another template file was opened
+				if (generator.Key != value.Key || value.Key == "custom") {
 					generator = value;
 					mustRegenerate = true;
 				}

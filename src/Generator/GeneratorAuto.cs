@@ -540,7 +540,7 @@ namespace Flowgorithm
         /// </summary>
         private string phrase(string key, params string[] fields)
         {
-            Stm.SmartString text = new Stm.SmartString(word(key, defaultPhrase(key)), false);
+            Stm.SmartString text = new Stm.SmartString(word(key, key), false);
             text.UseFields = true;
             for (int i = 0; i + 1 < fields.Length; i += 2)
                 text[fields[i]] = fields[i + 1];
@@ -553,7 +553,7 @@ namespace Flowgorithm
         }
 
         /// <summary>
-        /// A translation's text, or the English default where the translation has none.
+        /// A translation's text (every translation lies over the English one), or defaultText.
         /// </summary>
         private string get(string section, string key, string defaultText)
         {
@@ -561,55 +561,6 @@ namespace Flowgorithm
                 return defaultText;
             string text = translation.Get(section, key, defaultText);
             return (text.Trim() == "" ? defaultText : text);
-        }
-
-        /// <summary>
-        /// The English phrases, used where the translation has none.
-        /// </summary>
-        private string defaultPhrase(string key)
-        {
-            switch (key)
-            {
-                case "Function": return "Function {name}({parameters})";
-                case "Function Return": return "Function {type} {name}({parameters})";
-                case "Return": return "Return {name}";
-                case "End Function": return "End Function";
-                case "Parameter": return "{type} {name}";
-                case "Parameter Array": return "{type} Array {name}";
-                case "Assign": return "Set {variable} = {expression}";
-                case "Call": return "Call {name}({arguments})";
-                case "Comment": return "// {text}";
-                case "Declare": return "Declare {type} {name}";
-                case "Declare Array": return "Declare {type} Array {name}[{size}]";
-                case "Do": return "Do";
-                case "Loop While": return "Loop While {condition}";
-                case "For Inc": return "For {variable} = {start} to {end}";
-                case "For Inc Step": return "For {variable} = {start} to {end} step {step}";
-                case "For Dec": return "For {variable} = {start} down to {end}";
-                case "For Dec Step": return "For {variable} = {start} down to {end} step {step}";
-                case "End For": return "End For";
-                case "If": return "If {condition} Then";
-                case "Else": return "Else";
-                case "End If": return "End If";
-                case "Input": return "Input {variable}";
-                case "Output": return "Output {expression}";
-                case "Output No Newline": return "Output {expression} without newline";
-                case "While": return "While {condition}";
-                case "End While": return "End While";
-                case "Turn Left": return "Turn left {expression} degrees";
-                case "Turn Right": return "Turn right {expression} degrees";
-                case "Forward Pen Down": return "Forward {expression}";
-                case "Forward Pen Up": return "Move {expression} with the pen up";
-                case "Home": return "Home";
-                case "Clear": return "Clear the window";
-                case "Pen": return "Pen color {color}";
-                case "Open Read": return "Open {expression} for reading";
-                case "Open Write": return "Open {expression} for writing";
-                case "Close": return "Close the file";
-                case "Read": return "Read {variable}";
-                case "Write": return "Write {expression}";
-                default: return key;
-            }
         }
 
         #endregion
