@@ -103,50 +103,62 @@ namespace FlowchartEditor.Tests
         [Fact]
         public void ChartWithInputRunsToTheEndAndOutputsInOrder()
         {
-            Run r = runBody("job", mainBody, totalFunction, "3", "4");
-            Assert.Equal(Stm.Program.ExecuteResponse.Completed, r.Result.Response);
-            Assert.Equal(new[] { "b is larger\n", "0.75\n", "4", "3", "2", "1", "Sum: 21\n" }, r.Console);
+            App.Run(() =>
+            {
+                Run r = runBody("job", mainBody, totalFunction, "3", "4");
+                Assert.Equal(Stm.Program.ExecuteResponse.Completed, r.Result.Response);
+                Assert.Equal(new[] { "b is larger\n", "0.75\n", "4", "3", "2", "1", "Sum: 21\n" }, r.Console);
 
-            // the Library runs its program again on each Run: nothing carries over
-            r = run(r.Program, "5", "1");
-            Assert.Equal(Stm.Program.ExecuteResponse.Completed, r.Result.Response);
-            Assert.Equal(new[] { "a is larger\n", "5\n", "6", "5", "4", "3", "2", "1", "Sum: 18\n" }, r.Console);
+                // the Library runs its program again on each Run: nothing carries over
+                r = run(r.Program, "5", "1");
+                Assert.Equal(Stm.Program.ExecuteResponse.Completed, r.Result.Response);
+                Assert.Equal(new[] { "a is larger\n", "5\n", "6", "5", "4", "3", "2", "1", "Sum: 18\n" }, r.Console);
+            });
         }
 
         [Fact]
         public void DivisionByZeroStopsTheRunAtItsStatement()
         {
-            Run r = runBody("divide", declare("a", "Integer") + output("\"before\"") + assign("a", "1 / (2 - 2)") + output("\"after\""));
-            Assert.Equal(Stm.Program.ExecuteResponse.Error, r.Result.Response);
-            Assert.Equal(Exp.Status.Code.DivideByZero, r.Result.Status.Code);
-            Assert.Equal(0, r.Result.Status.Count);
-            Assert.Equal(new[] { "before\n" }, r.Console);
-            Assert.Equal(Stm.ID.Assign, r.Program.ErrorStatement.ID);
+            App.Run(() =>
+            {
+                Run r = runBody("divide", declare("a", "Integer") + output("\"before\"") + assign("a", "1 / (2 - 2)") + output("\"after\""));
+                Assert.Equal(Stm.Program.ExecuteResponse.Error, r.Result.Response);
+                Assert.Equal(Exp.Status.Code.DivideByZero, r.Result.Status.Code);
+                Assert.Equal(0, r.Result.Status.Count);
+                Assert.Equal(new[] { "before\n" }, r.Console);
+                Assert.Equal(Stm.ID.Assign, r.Program.ErrorStatement.ID);
+            });
         }
 
         [Fact]
         public void UndeclaredVariableIsCaughtBeforeTheRun()
         {
-            Run r = runBody("undeclared", output("\"before\"") + declare("y", "Integer") + assign("y", "x + 1"));
-            Assert.Equal(Stm.Program.ExecuteResponse.Error, r.Result.Response);
-            Assert.Equal(Exp.Status.Code.VarNotDeclared, r.Result.Status.Code);
-            Assert.Equal("Name=x", r.Result.Status[0].Name + "=" + r.Result.Status[0].Value);
-            Assert.Empty(r.Console);
-            Assert.Equal(Stm.ID.Assign, r.Program.ErrorStatement.ID);
+            App.Run(() =>
+            {
+                Run r = runBody("undeclared", output("\"before\"") + declare("y", "Integer") + assign("y", "x + 1"));
+                Assert.Equal(Stm.Program.ExecuteResponse.Error, r.Result.Response);
+                Assert.Equal(Exp.Status.Code.VarNotDeclared, r.Result.Status.Code);
+                Assert.Equal("Name=x", r.Result.Status[0].Name + "=" + r.Result.Status[0].Value);
+                Assert.Empty(r.Console);
+                Assert.Equal(Stm.ID.Assign, r.Program.ErrorStatement.ID);
+            });
         }
 
         [Fact]
         public void FileWrittenByTheChartIsReadBack()
         {
-            string file = "lines-" + System.Guid.NewGuid().ToString("N") + ".txt";
-            Run r = runBody("files", declare("line", "String") +
-                "<open expression=\"&quot;" + file + "&quot;\" mode=\"write\"/>" +
-                "<write expression=\"&quot;first line&quot;\"/><write expression=\"2 * 21\"/><close mode=\"write\"/>" +
-                "<open expression=\"&quot;" + file + "&quot;\" mode=\"read\"/>" +
-                "<while expression=\"not eof()\"><read variable=\"line\"/>" + output("\"> \" & line") + "</while><close mode=\"read\"/>");
-            Assert.Equal(Stm.Program.ExecuteResponse.Completed, r.Result.Response);
-            Assert.Equal(new[] { "first line", "42" }, File.ReadAllLines(App.TempFile(file)));
-            Assert.Equal(new[] { "> first line\n", "> 42\n" }, r.Console);
+            App.Run(() =>
+            {
+                string file = "lines-" + System.Guid.NewGuid().ToString("N") + ".txt";
+                Run r = runBody("files", declare("line", "String") +
+                    "<open expression=\"&quot;" + file + "&quot;\" mode=\"write\"/>" +
+                    "<write expression=\"&quot;first line&quot;\"/><write expression=\"2 * 21\"/><close mode=\"write\"/>" +
+                    "<open expression=\"&quot;" + file + "&quot;\" mode=\"read\"/>" +
+                    "<while expression=\"not eof()\"><read variable=\"line\"/>" + output("\"> \" & line") + "</while><close mode=\"read\"/>");
+                Assert.Equal(Stm.Program.ExecuteResponse.Completed, r.Result.Response);
+                Assert.Equal(new[] { "first line", "42" }, File.ReadAllLines(App.TempFile(file)));
+                Assert.Equal(new[] { "> first line\n", "> 42\n" }, r.Console);
+            });
         }
 
         // A history entry as History.Entry writes it: base64 of "fields;checksum".
@@ -169,51 +181,57 @@ namespace FlowchartEditor.Tests
         [Fact]
         public void SaveThenOpenGivesTheSameChart()
         {
-            string created = historyEntry("ann;desk1;2020-01-02;10:00:00 AM");
-            string edited = historyEntry("bob;desk2;2021-03-04;11:00:00 AM;3");
-            string chart = Charts.Chart("Main", "", "", mainBody, totalFunction).Replace("<attribute name=\"about\" value=\"\"/>",
-                "<attribute name=\"about\" value=\"Sums\"/><attribute name=\"created\" value=\"" + created + "\"/><attribute name=\"edited\" value=\"" + edited + "\"/>");
-            Stm.Program first = newProgram();
-            Assert.True(first.Open(Charts.Write("saved.fprg", chart)).Success);
-            Assert.True(first.Save(App.TempFile("saved-1.fprg")).Success);
+            App.Run(() =>
+            {
+                string created = historyEntry("ann;desk1;2020-01-02;10:00:00 AM");
+                string edited = historyEntry("bob;desk2;2021-03-04;11:00:00 AM;3");
+                string chart = Charts.Chart("Main", "", "", mainBody, totalFunction).Replace("<attribute name=\"about\" value=\"\"/>",
+                    "<attribute name=\"about\" value=\"Sums\"/><attribute name=\"created\" value=\"" + created + "\"/><attribute name=\"edited\" value=\"" + edited + "\"/>");
+                Stm.Program first = newProgram();
+                Assert.True(first.Open(Charts.Write("saved.fprg", chart)).Success);
+                Assert.True(first.Save(App.TempFile("saved-1.fprg")).Success);
 
-            Stm.Program second = newProgram();
-            Assert.True(second.Open(App.TempFile("saved-1.fprg")).Success);
-            Assert.Equal(first.FunctionCount, second.FunctionCount);
-            for (int i = 0; i < first.FunctionCount; i++)
-                Assert.Equal(first.GetFunctionXML(i), second.GetFunctionXML(i));
-            Assert.Equal("Test|Tests|Sums", second.ProgramName + "|" + second.Authors + "|" + second.About);
+                Stm.Program second = newProgram();
+                Assert.True(second.Open(App.TempFile("saved-1.fprg")).Success);
+                Assert.Equal(first.FunctionCount, second.FunctionCount);
+                for (int i = 0; i < first.FunctionCount; i++)
+                    Assert.Equal(first.GetFunctionXML(i), second.GetFunctionXML(i));
+                Assert.Equal("Test|Tests|Sums", second.ProgramName + "|" + second.Authors + "|" + second.About);
 
-            // saving again keeps the foreign entries as they were and counts this user's saves
-            Assert.True(second.Save(App.TempFile("saved-2.fprg")).Success);
-            List<string> once = attributes(App.TempFile("saved-1.fprg")), twice = attributes(App.TempFile("saved-2.fprg"));
-            Assert.Equal(new[] { "name=Test", "authors=Tests", "about=Sums", "created=" + created, "edited=" + edited }, once.GetRange(0, 5));
-            Assert.Equal(6, once.Count);
-            Assert.Equal(once.GetRange(0, 5), twice.GetRange(0, 5));
-            Assert.Equal(6, twice.Count);
-            string mine = System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(twice[5].Substring("edited=".Length)));
-            Assert.StartsWith(System.Environment.UserName + ";" + System.Environment.MachineName + ";", mine);
-            Assert.Equal("2", mine.Split(';')[4]);
+                // saving again keeps the foreign entries as they were and counts this user's saves
+                Assert.True(second.Save(App.TempFile("saved-2.fprg")).Success);
+                List<string> once = attributes(App.TempFile("saved-1.fprg")), twice = attributes(App.TempFile("saved-2.fprg"));
+                Assert.Equal(new[] { "name=Test", "authors=Tests", "about=Sums", "created=" + created, "edited=" + edited }, once.GetRange(0, 5));
+                Assert.Equal(6, once.Count);
+                Assert.Equal(once.GetRange(0, 5), twice.GetRange(0, 5));
+                Assert.Equal(6, twice.Count);
+                string mine = System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(twice[5].Substring("edited=".Length)));
+                Assert.StartsWith(System.Environment.UserName + ";" + System.Environment.MachineName + ";", mine);
+                Assert.Equal("2", mine.Split(';')[4]);
+            });
         }
 
         [Fact]
         public void UndoAfterAnInsertGivesTheChartBack()
         {
-            Stm.Program prog = newProgram();
-            Assert.True(prog.Open(Charts.Write("undo.fprg", Charts.Chart("Main", "", "", mainBody, totalFunction))).Success);
-            string before = prog.GetFunctionXML("Main");
-            Stm.Output added = new Stm.Output();
-            added.ExpressionText = "\"added\"";
-            Stm.StatementList list = new Stm.StatementList();
-            list.Add(added);
+            App.Run(() =>
+            {
+                Stm.Program prog = newProgram();
+                Assert.True(prog.Open(Charts.Write("undo.fprg", Charts.Chart("Main", "", "", mainBody, totalFunction))).Success);
+                string before = prog.GetFunctionXML("Main");
+                Stm.Output added = new Stm.Output();
+                added.ExpressionText = "\"added\"";
+                Stm.StatementList list = new Stm.StatementList();
+                list.Add(added);
 
-            prog.Insert(prog.Function("Main").Body, 2, list);
-            Assert.NotEqual(before, prog.GetFunctionXML("Main"));
-            prog.Undo();
-            Assert.Equal(before, prog.GetFunctionXML("Main"));
-            Assert.Same(prog.Function("Main"), prog.DisplayFunction);
-            prog.Redo();
-            Assert.Contains("added", prog.GetFunctionXML("Main"));
+                prog.Insert(prog.Function("Main").Body, 2, list);
+                Assert.NotEqual(before, prog.GetFunctionXML("Main"));
+                prog.Undo();
+                Assert.Equal(before, prog.GetFunctionXML("Main"));
+                Assert.Same(prog.Function("Main"), prog.DisplayFunction);
+                prog.Redo();
+                Assert.Contains("added", prog.GetFunctionXML("Main"));
+            });
         }
 
         // The rules below run one statement after a common start: i = 2, r = 2.5, s = "ab",
@@ -252,7 +270,10 @@ namespace FlowchartEditor.Tests
         [InlineData("i := r * 2", "5")]
         public void TypeMismatches(string statement, string expected)
         {
-            Assert.Equal(expected, outcome(statement));
+            App.Run(() =>
+            {
+                Assert.Equal(expected, outcome(statement));
+            });
         }
 
         [Theory]
@@ -266,7 +287,10 @@ namespace FlowchartEditor.Tests
         [InlineData("9223372036854775807 + 1", "Overflow(Operator=Add)")]
         public void IntegerAndRealArithmetic(string statement, string expected)
         {
-            Assert.Equal(expected, outcome(statement));
+            App.Run(() =>
+            {
+                Assert.Equal(expected, outcome(statement));
+            });
         }
 
         [Theory]
@@ -275,7 +299,10 @@ namespace FlowchartEditor.Tests
         [InlineData("s & arr", "MathTypeMismatch(Operator=Concatenate, Left Type=String, Right Type=Integer Array)")]
         public void StringConcatenation(string statement, string expected)
         {
-            Assert.Equal(expected, outcome(statement));
+            App.Run(() =>
+            {
+                Assert.Equal(expected, outcome(statement));
+            });
         }
 
         [Theory]
@@ -292,7 +319,10 @@ namespace FlowchartEditor.Tests
         [InlineData("len(s, s)", "ArgCountMismatch(Name=Len, Required=1, Count=2)")]
         public void BuiltInFunctions(string statement, string expected)
         {
-            Assert.Equal(expected, outcome(statement));
+            App.Run(() =>
+            {
+                Assert.Equal(expected, outcome(statement));
+            });
         }
 
         [Theory]
@@ -304,7 +334,10 @@ namespace FlowchartEditor.Tests
         [InlineData("arr := 1", "MissingSubscripts(Name=arr)")]
         public void SubscriptsOutOfRange(string statement, string expected)
         {
-            Assert.Equal(expected, outcome(statement));
+            App.Run(() =>
+            {
+                Assert.Equal(expected, outcome(statement));
+            });
         }
     }
 }
