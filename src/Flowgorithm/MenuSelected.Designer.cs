@@ -109,7 +109,7 @@ namespace Flowgorithm
             this.Name = "MenuSelected";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
-            this.Deactivate += new EventHandler(this.MenuSelected_Deactivate);
+            this.Deactivate += new EventHandler(this.popup_Deactivate);
             ResumeLayout(false);
         }
     }

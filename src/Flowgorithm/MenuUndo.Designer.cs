@@ -84,7 +84,7 @@ namespace Flowgorithm
             this.Name = "MenuUndo";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
-            this.Deactivate += new EventHandler(this.MenuUndo_Deactivate);
+            this.Deactivate += new EventHandler(this.popup_Deactivate);
             ResumeLayout(false);
         }
     }
