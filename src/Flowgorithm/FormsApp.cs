@@ -711,18 +711,9 @@ namespace Flowgorithm
                     list.ThumbBackColor = field.FillColor;
                     list.ThumbBorderColor = control.BorderColor;
                 }
-                else if (c is CustomVerticalScroll)
+                else if (c is CustomScroll)
                 {
-                    CustomVerticalScroll scroll = c as CustomVerticalScroll;
-                    scroll.BackColor = control.FillColor;
-                    scroll.ArrowColor = control.TextColor;
-                    scroll.BorderColor = control.BorderColor;
-                    scroll.ThumbBackColor = field.FillColor;
-                    scroll.ThumbBorderColor = control.BorderColor;
-                }
-                else if (c is CustomHorizontalScroll)
-                {
-                    CustomHorizontalScroll scroll = c as CustomHorizontalScroll;
+                    CustomScroll scroll = c as CustomScroll;
                     scroll.BackColor = control.FillColor;
                     scroll.ArrowColor = control.TextColor;
                     scroll.BorderColor = control.BorderColor;
