@@ -919,6 +919,7 @@ internal static partial class Stm
             this.FileFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             this.fileName = "";
             incChangeSequence();
+            changed = false;
             this.Show("Main");
         }
         public void Reset()

@@ -910,7 +910,6 @@ namespace Flowgorithm
         private void btnCancel_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
-            Close();
         }
 
         private void ChartStyleEditor_FormClosing(object sender, FormClosingEventArgs e)

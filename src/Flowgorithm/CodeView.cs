@@ -276,7 +276,7 @@ namespace Flowgorithm {
 				g.FillRectangle(highlight.FillBrush, 0, 0, xOffset, size.Height);
 				top = PAD;
 				for (i = startLine; top < size.Height && i < generator.Count; i++) {
-					paintLineNumber(i, whiteOnBlack, g, 0, top);
+					paintLineNumber(i + 1, whiteOnBlack, g, 0, top);
 					top += lineHeight + lineSpacing;
 				}
 				g.DrawLine(new Pen(highlight.BorderColor), xOffset, 0, xOffset, size.Height);
@@ -317,7 +317,7 @@ namespace Flowgorithm {
 				g.FillRectangle(highlight.FillBrush, size.Width - xOffset, 0, xOffset, size.Height);
 				top = PAD;
 				for (i = startLine; top < size.Height && i < generator.Count; i++) {
-					paintLineNumber(i, whiteOnBlack, g, size.Width - xOffset, top);
+					paintLineNumber(i + 1, whiteOnBlack, g, size.Width - xOffset, top);
 					top += lineHeight + lineSpacing;
 				}
 				g.DrawLine(new Pen(highlight.BorderColor), size.Width - xOffset, 0, size.Width - xOffset, size.Height);

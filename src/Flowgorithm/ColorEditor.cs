@@ -1558,7 +1558,6 @@ namespace Flowgorithm
         private void btnCancel_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
-            Close();
         }
 
         private void ColorEditor_FormClosing(object sender, FormClosingEventArgs e)

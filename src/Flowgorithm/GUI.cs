@@ -559,11 +559,13 @@ namespace Flowgorithm
         /// </summary>
         public static void Refresh(bool force)
         {
+            // The editor goes first: its refresh gives the shapes the styles that the code view
+            // paints its lines in.
+            Editor.Refresh(force);
             Console.Refresh();
             SourceCode.Refresh(force);
             Turtle.Refresh();
             VariableWatch.Refresh();
-            Editor.Refresh(force);
         }
 
         public static void ApplySettings()
@@ -1106,11 +1108,11 @@ namespace Flowgorithm
         public static void UpdateScreenCurrentShape()
         {
             Main.Program.SetWindowCurrentStatement(32);
-            Refresh(true);
             if (SourceCode.IsOpen)
             {
                 SourceCode.MakeVisible(Main.Program.CurrentStatement);
             }
+            Refresh(true);
         }
 
         public static void UpdateScreenPosition(int x, int y)

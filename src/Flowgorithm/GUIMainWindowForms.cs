@@ -604,6 +604,7 @@ namespace Flowgorithm
             public void MakeVisible (Stm.Statement active)
             {
                 this.view.MakeVisible(active);
+                this.startLine = this.view.StartLine;
             }
         }
 

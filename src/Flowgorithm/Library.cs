@@ -828,6 +828,9 @@ namespace Flowgorithm
                                 block.Add(home);
                             }
                             break;
+                        case "clear":
+                            block.Add(new Clear());
+                            break;
                         case "if":
                             {
                                 IfBranch ifBranch = new IfBranch();
@@ -1066,8 +1069,7 @@ namespace Flowgorithm
 
         /// <summary>
         /// Creates the function if no function has that name, then overwrites its return type,
-        /// return variable and body. Parameters are added to the function's existing list rather
-        /// than replacing it.
+        /// return variable, parameters and body.
         /// </summary>
         public static void FunctionSet(Flowgorithm.Library.Function function)
         {
@@ -1082,6 +1084,7 @@ namespace Flowgorithm
             func.ReturnType = nameToType(function.Properties["type"].Value);
             func.ReturnVariable = function.Properties["variable"].Value;
 
+            func.Parameters.Clear();
             for (int c = 0; c < function.Parameters.Count; c ++)
             {
                 Exp.Parameter param = new Exp.Parameter();

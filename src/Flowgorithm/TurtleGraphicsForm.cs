@@ -601,6 +601,7 @@ namespace Flowgorithm
             this.DoubleBuffered = true;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "TurtleGraphicsForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "TurtleGraphics";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.TurtleGraphicsForm_FormClosed);
             this.Load += new System.EventHandler(this.TurtleGraphics_Load);

@@ -922,11 +922,11 @@ namespace Flowgorithm
                     case ActionCode.Turn:
                         if (c.Value > 0)
                         {
-                            sb.Append("rt " + c.Value.ToString());
+                            sb.Append("lt " + c.Value.ToString());
                         }
                         else
                         {
-                            sb.Append("lt " + (Math.Abs(c.Value)).ToString());
+                            sb.Append("rt " + (Math.Abs(c.Value)).ToString());
                         }
                         break;
                     case ActionCode.Angle:

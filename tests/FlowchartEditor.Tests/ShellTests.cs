@@ -204,6 +204,20 @@ namespace FlowchartEditor.Tests
             });
         }
 
+        [Fact]
+        public async Task CancelAnsweredStayKeepsTheSchemeAndStyleEditorsOpenWithTheirEdits()
+        {
+            try
+            {
+                Assert.Equal("True|Edited", await stayThenLeave<ColorEditor>("menuToolsColorSchemeEditor_Click"));
+                Assert.Equal("True|Edited", await stayThenLeave<ChartStyleEditor>("menuToolsChartStyleEditor_Click"));
+            }
+            finally
+            {
+                FormsApp.ColorSchemeFileChanged = false;
+            }
+        }
+
         #region Helpers
 
         private static string colours(Color text, Color fill, Color border)
@@ -229,6 +243,29 @@ namespace FlowchartEditor.Tests
                 cancel(d);
             });
             return texts;
+        }
+
+        /// <summary>
+        /// Edits the editor's name, presses Cancel and stays; then presses Cancel again and leaves.
+        /// Gives whether the editor stayed open, and its name then.
+        /// </summary>
+        private static async Task<string> stayThenLeave<T>(string menu) where T : Form
+        {
+            string state = null;
+            Task stay = Task.Run(() => App.RunModal<MessageWindow>(() => { }, w => find<Button>(w, "btnCancel").PerformClick()));
+            Task leave = Task.CompletedTask;
+            App.RunModal<T>(() => handler(menu), d =>
+            {
+                find<CustomTextBox>(d, "txtName").Text = "Edited";
+                cancel(d);
+                state = d.Visible + "|" + find<CustomTextBox>(d, "txtName").Text;
+                if (!d.Visible) return;
+                leave = Task.Run(() => App.RunModal<MessageWindow>(() => { }, w => find<Button>(w, "btnOK").PerformClick()));
+                cancel(d);
+            });
+            await stay;
+            await leave;
+            return state;
         }
 
         private static void open(string name, string chart)

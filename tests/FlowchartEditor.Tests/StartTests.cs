@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -62,6 +64,15 @@ namespace FlowchartEditor.Tests
         }
 
         [Fact]
+        public void FileNewAnsweredOkGivesAnUnchangedChart()
+        {
+            open("new.fprg", Charts.Chart("Main", "", "", Greeting));
+            App.Run(() => Main.Program.MarkChanged());
+            App.RunModal<MessageWindow>(() => handler("menuFileNew_Click"), w => ((Button)field(w, "btnOK")).PerformClick());
+            Assert.Equal("False|0|(Untitled) - ", App.Run(() => Main.Program.Changed + "|" + Main.Program.Function("Main").Body.Count + "|" + App.Editor.Text.Substring(0, 13)));
+        }
+
+        [Fact]
         public void RunShowsTheOutputInTheConsole()
         {
             open("run.fprg", Charts.Chart("Main", "", "", Greeting));
@@ -106,11 +117,13 @@ namespace FlowchartEditor.Tests
         }
 
         [Fact]
-        public void TheTurtleWindowsSvgHoldsTheDrawnPath()
+        public void TheTurtleWindowsSvgAndLogoHoldTheDrawnPath()
         {
-            open("turtle.fprg", Charts.Chart("Main", "", "", "<forward expression=\"100\" pen=\"down\"/>\n<turn expression=\"90\" rotate=\"right\"/>\n<forward expression=\"50\" pen=\"down\"/>"));
+            open("turtle.fprg", Charts.Chart("Main", "", "", "<forward expression=\"100\" pen=\"down\"/>\n<turn expression=\"90\" rotate=\"right\"/>\n<forward expression=\"50\" pen=\"down\"/>\n" +
+                "<turn expression=\"45\" rotate=\"left\"/>"));
             string svg = App.Run(() => { handler("btnRun_Click"); return GUI.Turtle.ToSVG(); });
             Assert.Contains("d = \"M 0 0 L 0 -100 L 50 -100\"/>", svg);
+            Assert.Equal("fd 100 rt 90 fd 50 lt 45", App.Run(() => GUI.Turtle.ToLogo()).Trim());
         }
 
         [Fact]
@@ -125,6 +138,44 @@ namespace FlowchartEditor.Tests
                 return GUI.SourceCode.ToText();
             });
             Assert.Equal("Function Main()\n    Output \"Hello\"\n    Output 6 * 7\nEnd Function\n", code.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void TheCodeWindowHighlightsAndScrollsToTheShapeSteppedTo()
+        {
+            string outputs = string.Concat(Enumerable.Repeat("<output expression=\"1\" newline=\"True\"/>\n", 60));
+            open("follow.fprg", Charts.Chart("Main", "", "", "<call expression=\"Far()\"/>\n" + outputs,
+                Charts.Function("Far", "", "", "", "<output expression=\"2\" newline=\"True\"/>\n<output expression=\"3\" newline=\"True\"/>")));
+            string seen = App.Run(() =>
+            {
+                GUI.SourceCode.Hide();
+                handler("menuWindowCodeViewer_Click");
+                Stm.Statement last = Main.Program.Function("Far").Body[1];
+                for (int i = 0; i < 20 && Main.Program.CurrentStatement != last; i++) handler("btnStep_Click");
+                Bitmap code = new Bitmap(((PictureBox)field(GUI.SourceCode.ViewScreen, "picCode")).Image);
+                int executing = Main.Program.Styles["Executing"].FillColor.ToArgb(), found = 0;
+                for (int y = 0; y < code.Height; y += 2)
+                    for (int x = 0; x < code.Width; x += 2)
+                        if (code.GetPixel(x, y).ToArgb() == executing) found++;
+                handler("btnHalt_Click");
+                return (Main.Program.CurrentStatement == null) + "|" + (GUI.SourceCode.StartLine > 0) + "|" + (found > 0);
+            });
+            Assert.Equal("True|True|True", seen);
+        }
+
+        [Fact]
+        public void TheCodeWindowNumbersItsLinesFromOne()
+        {
+            open("numbers.fprg", Charts.Chart("Main", "", "", Greeting));
+            int[] ink = App.Run(() =>
+            {
+                GUI.SourceCode.Hide();
+                handler("menuWindowCodeViewer_Click");
+                GUI.SourceCode.ShowLineNumbers = true;
+                return numberInk(new Bitmap(((PictureBox)field(GUI.SourceCode.ViewScreen, "picCode")).Image));
+            });
+            // "1" is drawn with less ink than "2"; "0" with more than "1"
+            Assert.True(ink[0] < ink[1], string.Join(",", ink));
         }
 
         [Fact]
@@ -189,6 +240,22 @@ namespace FlowchartEditor.Tests
             Assert.Equal(result[0], result[1]);
             Assert.Equal("write", result[2]);
             Assert.Contains(">Output &quot;looped&quot;</text>", File.ReadAllText(svg));
+        }
+
+        [Fact]
+        public void ALibraryFunctionSetBackKeepsItsParametersAndClearShapes()
+        {
+            string chart = Charts.Write("square.fprg", Charts.Chart("Main", "", "", "<output expression=\"Square(3)\" newline=\"True\"/>",
+                Charts.Function("Square", "Integer", "r", "<parameter name=\"n\" type=\"Integer\" array=\"False\"/>", "<declare name=\"r\" type=\"Integer\" array=\"False\" size=\"\"/>\n<clear/>\n<assign variable=\"r\" expression=\"n * n\"/>")));
+            string[] result = App.Run(() =>
+            {
+                Assert.True(Library.Open(chart));
+                string before = Library.FunctionGetXML("Square");
+                Library.FunctionSet(Library.FunctionGet("Square"));
+                return new[] { before, Library.FunctionGetXML("Square"), Library.Run().Code + "|" + console() };
+            });
+            Assert.Equal(result[0], result[1]);
+            Assert.Equal("Ok|9\n", result[2]);
         }
 
         [Fact]
@@ -284,6 +351,29 @@ namespace FlowchartEditor.Tests
                     if (info.Statement == block && info.Index == 1) return new System.Drawing.Point(x, y);
                 }
             throw new InvalidOperationException("no connector found");
+        }
+
+        /// <summary>
+        /// The pixels of each number in the code view's line-number bar that are not the bar's
+        /// colour, first row first.
+        /// </summary>
+        private static int[] numberInk(Bitmap code)
+        {
+            Color bar = code.GetPixel(0, 0);
+            int width = 0;
+            while (code.GetPixel(width, 0) == bar) width++;
+            System.Collections.Generic.List<int> rows = new System.Collections.Generic.List<int>();
+            bool inRow = false;
+            for (int y = 0; y < code.Height; y++)
+            {
+                int count = 0;
+                for (int x = 0; x < width; x++)
+                    if (code.GetPixel(x, y) != bar) count++;
+                if (count > 0 && !inRow) rows.Add(0);
+                if (count > 0) rows[rows.Count - 1] += count;
+                inRow = count > 0;
+            }
+            return rows.ToArray();
         }
 
         private static string dropDown()

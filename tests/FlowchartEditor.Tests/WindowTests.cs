@@ -104,6 +104,11 @@ namespace FlowchartEditor.Tests
             Assert.Equal("TrueTrueFalseFalse", App.Run(open));
             App.RunModal<LayoutChooser>(() => handler("menuWindowLayout_Click"), c => click(c, "btnChartOnly"));
             Assert.Equal("FalseFalseFalseFalse", App.Run(open));
+
+            // the Turtle window, made anew, opens where the layout puts it
+            App.RunModal<LayoutChooser>(() => handler("menuWindowLayout_Click"), c => click(c, "btnTurtle"));
+            Assert.Equal(new Rectangle(rightBottom.Left, area.Top, rightBottom.Width, area.Height), App.Run(() => ((Form)GUI.Turtle.ViewScreen).Bounds));
+            App.Run(() => GUI.LayoutWindows(GUI.Layout.ChartOnly));
         }
 
         [Fact]
