@@ -213,8 +213,13 @@ namespace Flowchart
 			}
 			set {
 				// Unchanged points are not written back.
-				if (!points[index].Equals(value))
+				if (!points[index].Equals(value)) {
 					points[index] = value;
+					lineVector.Clear();
+					for (int i = 0 ; i < points.Count ; i++)
+						lineVector.Add(points[i].X, points[i].Y);
+					this.RefreshBounds();
+				}
 			}
 		}
 
