@@ -97,6 +97,7 @@ namespace Flowchart {
 			IsSelected = false;
 			Layer = 2;
 			MinUnitWidth = 12;
+			MaxUnitWidth = 1000000;
 			BorderRatio = 1.0 / 8.0;
 			Format = new TextFormat(true, true);
 			wasRendered = false;
