@@ -760,11 +760,12 @@ namespace Flowgorithm
         {
             try
             {
-                // A fresh style is made before loading, and the field is replaced before the load
-                // runs. If loading throws, ChartStyle may already be the new style, while the path
-                // and title still show the previous file.
-                ChartStyle = new ChartStyle();
-                ChartStyle.LoadINI(path);
+                // A fresh style is made and loaded first, and the field is replaced only after the
+                // load succeeds. If loading throws, ChartStyle stays the previous style, matching
+                // the path and title.
+                ChartStyle loaded = new ChartStyle();
+                loaded.LoadINI(path);
+                ChartStyle = loaded;
                 // Loading the text boxes fires the TextChanged handlers, which set
                 // currentFileChanged. It is cleared again on the next line, so a freshly opened
                 // file shows no star.
