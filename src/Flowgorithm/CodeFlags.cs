@@ -126,15 +126,15 @@ namespace Flowgorithm
 			this["literal" + suffix2] = expr2.IsLiteral;
 			this["variable" + suffix1] = expr1.IsVariable;
 			this["variable" + suffix2] = expr2.IsVariable;
-			// In this two-expression form the tag is used as is, without the "tag-" prefix that
-			// the single-expression form adds.
+			// In this two-expression form the tag gets the same "tag-" prefix that the
+			// single-expression form adds.
 			if (expr1.Tag != "")
 			{
-				this[expr1.Tag + suffix1] = true;
+				this["tag-" + expr1.Tag + suffix1] = true;
 			}
 			if (expr2.Tag != "")
 			{
-				this[expr2.Tag + suffix2] = true;
+				this["tag-" + expr2.Tag + suffix2] = true;
 			}
 		}
 
