@@ -374,6 +374,7 @@ namespace Flowgorithm {
 					} else {
 						startLine = newFirst;
 					}
+					redrawImage = true;
 				}
 				return;
 			}
