@@ -168,35 +168,36 @@ namespace Flowgorithm {
 			}
 
 			bufferImage = new Bitmap(size.Width, size.Height);
-			g = Graphics.FromImage(bufferImage);
-			g.Clear(styleBackground.FillColor);
+			using (g = Graphics.FromImage(bufferImage)) {
+				g.Clear(styleBackground.FillColor);
 
-			// The background is cleared before this check so an empty console still shows a blank
-			// page.
-			if (buffer.Count < 1)
-				return;
+				// The background is cleared before this check so an empty console still shows a blank
+				// page.
+				if (buffer.Count < 1)
+					return;
 
-			index = lastLine;
-			top = size.Height - PadText;
-			while (index >= 0) {
-				m = buffer[index] as Message;
-				switch (m.Source) {
-				case Source.User:
-				case Source.Program:
-					height = paintChatText(m.Text, Main.TextDirection, fontTextOnly, styleBackground.TextColor, styleBackground.FillColor, formatTextOnly, size.Width, g, 0, top);
-					top -= height + PadText;
-					break;
-				case Source.Breakpoint:
-					if (showBreakpoints) {
-						height = paintChatText(messageBreakPoint, Main.TextDirection, fontTextOnly, styleBackground.TextColor, styleBackground.FillColor, formatTextOnly, size.Width, g, 0, top);
+				index = lastLine;
+				top = size.Height - PadText;
+				while (index >= 0) {
+					m = buffer[index] as Message;
+					switch (m.Source) {
+					case Source.User:
+					case Source.Program:
+						height = paintChatText(m.Text, Main.TextDirection, fontTextOnly, styleBackground.TextColor, styleBackground.FillColor, formatTextOnly, size.Width, g, 0, top);
 						top -= height + PadText;
+						break;
+					case Source.Breakpoint:
+						if (showBreakpoints) {
+							height = paintChatText(messageBreakPoint, Main.TextDirection, fontTextOnly, styleBackground.TextColor, styleBackground.FillColor, formatTextOnly, size.Width, g, 0, top);
+							top -= height + PadText;
+						}
+						break;
 					}
-					break;
+					index--;
+					// Stops once the stack passes the top; the message that crossed it is partly
+					// painted.
+					if (top < 0) break;
 				}
-				index--;
-				// Stops once the stack passes the top; the message that crossed it is partly
-				// painted.
-				if (top < 0) break;
 			}
 		}
 
@@ -217,38 +218,39 @@ namespace Flowgorithm {
 			}
 
 			bufferImage = new Bitmap(size.Width, size.Height);
-			g = Graphics.FromImage(bufferImage);
-			g.Clear(styleBackground.FillColor);
+			using (g = Graphics.FromImage(bufferImage)) {
+				g.Clear(styleBackground.FillColor);
 
-			// Calculate left/right midline
-			farMargin = size.Width - FarMargin;
+				// Calculate left/right midline
+				farMargin = size.Width - FarMargin;
 
-			if (buffer.Count < 1) {
-				return;
-			}
-
-			index = lastLine;
-			top = size.Height - PadChat;
-			while (index >= 0) {
-				m = buffer[index] as Message;
-				switch (m.Source) {
-				case Source.User:
-					height = paintChatBubbleRight(m.Text, styleUser, formatChatUser, farMargin, g, size.Width, top);
-					top -= height + PadChat;
-					break;
-				case Source.Program:
-					height = paintChatBubbleLeft(m.Text, styleProgram, formatChatProgram, farMargin, g, 0, top);
-					top -= height + PadChat;
-					break;
-				case Source.Breakpoint:
-					if (showBreakpoints) {
-						height = paintChatBreakpoint(messageBreakPoint, styleBreakpoint, styleBackground, formatTextOnly, farMargin, g, size.Width, top);
-						top -= height + PadChat;
-					}
-					break;
+				if (buffer.Count < 1) {
+					return;
 				}
-				index--;
-				if (top < 0) break;
+
+				index = lastLine;
+				top = size.Height - PadChat;
+				while (index >= 0) {
+					m = buffer[index] as Message;
+					switch (m.Source) {
+					case Source.User:
+						height = paintChatBubbleRight(m.Text, styleUser, formatChatUser, farMargin, g, size.Width, top);
+						top -= height + PadChat;
+						break;
+					case Source.Program:
+						height = paintChatBubbleLeft(m.Text, styleProgram, formatChatProgram, farMargin, g, 0, top);
+						top -= height + PadChat;
+						break;
+					case Source.Breakpoint:
+						if (showBreakpoints) {
+							height = paintChatBreakpoint(messageBreakPoint, styleBreakpoint, styleBackground, formatTextOnly, farMargin, g, size.Width, top);
+							top -= height + PadChat;
+						}
+						break;
+					}
+					index--;
+					if (top < 0) break;
+				}
 			}
 		}
 
