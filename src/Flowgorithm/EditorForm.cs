@@ -192,10 +192,19 @@ namespace Flowgorithm
             {
                 case "fprg":
                     // The program file is opened directly rather than through OpenPath, so no MRU
-                    // entry, open footer or error dialog comes from this path.
-                    Main.Program.Open(bootFilePath);
-                    FormsApp.FilePathProgram = bootFilePath;
-                    FormsApp.StartFolderProgram = FormsApp.GetFolder(bootFilePath);
+                    // entry or open footer comes from this path.
+                    OpenSaveResult bootResult = Main.Program.Open(bootFilePath);
+                    if (bootResult.Success)
+                    {
+                        FormsApp.FilePathProgram = bootFilePath;
+                        FormsApp.StartFolderProgram = FormsApp.GetFolder(bootFilePath);
+                    }
+                    else
+                    {
+                        Main.Program.New();
+                        FormsApp.FilePathProgram = "";
+                        FormsApp.ShowMessage("Open Error", "Text", bootResult.ErrorText, MessageWindow.ButtonMode.OK, MessageWindow.IconMode.Error);
+                    }
                     break;
                 case "fclr":
                     Main.Program.New();
