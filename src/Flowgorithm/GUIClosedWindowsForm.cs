@@ -27,6 +27,7 @@ namespace Flowgorithm
                     if (!IsOpen)
                     {
                         ViewScreen = Create();
+                        isWindowOpen = true;
                     }
                     ViewScreen.BringToFront();
                     Refresh();
@@ -41,6 +42,7 @@ namespace Flowgorithm
                     if (!IsOpen)
                     {
                         ViewScreen = Create();
+                        isWindowOpen = true;
                     }
                     ViewScreen.MakeActive();
                     Refresh();
