@@ -186,7 +186,7 @@ internal class MenuAdd : Form
         btnDeclare.Image = FormsApp.ShapeImages["declare button"];
         btnDo.Image = FormsApp.ShapeImages["do button"];
         btnIf.Image = FormsApp.ShapeImages["if button"];
-        btnInput.Image = FormsApp.ShapeImages["Input button"];
+        btnInput.Image = FormsApp.ShapeImages["input button"];
         btnOutput.Image = FormsApp.ShapeImages["output button"];
         btnFor.Image = FormsApp.ShapeImages["for button"];
         btnWhile.Image = FormsApp.ShapeImages["while button"];
