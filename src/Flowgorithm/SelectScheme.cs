@@ -299,56 +299,62 @@ namespace Flowgorithm
         private void setSchemeURL(string url)
         {
             setWorking(true);
-            if (url != "")
+            try
             {
-                // Cache for speed
-                string code = FormsApp.GetBaseFileName(url);
-                if (Main.DownloadSchemeCache.Contains(code))
+                if (url != "")
                 {
-                    ColorScheme = new ColorScheme(Main.DownloadSchemeCache[code]);
-                    updatePreview();                    
-                }
-                else // Download scheme
-                {
-                    lblPreviewBox.BackColor = FormsApp.GetWindowColor(FormsApp.WindowColor.WindowBody).FillColor;
-                    lblPreviewBox.Image = FormsApp.Icons["header hourglass"];
-                    // Refresh forces the hourglass to paint before the UI thread blocks on the
-                    // download.
-                    lblPreviewBox.Refresh();
-                    string scheme;
-                    DateTime now = DateTime.Now;
-                    scheme = downloadText(url);
-                    TimeSpan difference = DateTime.Now - now;
-                    // Pads the total wait to at least 500 ms so the hourglass doesn't just
-                    // flicker. For example, a 120 ms download sleeps 380 ms, and a 700 ms download
-                    // doesn't sleep.
-                    int delay = 500 - (int)difference.TotalMilliseconds;
-                    if (delay > 0)
+                    // Cache for speed
+                    string code = FormsApp.GetBaseFileName(url);
+                    if (Main.DownloadSchemeCache.Contains(code))
                     {
-                        Thread.Sleep(delay); // For a seamless experience
+                        ColorScheme = new ColorScheme(Main.DownloadSchemeCache[code]);
+                        updatePreview();                    
                     }
-
-                    // Show scheme
-                    if (scheme == "")
+                    else // Download scheme
                     {
-                        lblPreviewBox.BackColor = Color.White;
-                        lblPreviewBox.Image = FormsApp.Icons["header file not found"];
+                        lblPreviewBox.BackColor = FormsApp.GetWindowColor(FormsApp.WindowColor.WindowBody).FillColor;
+                        lblPreviewBox.Image = FormsApp.Icons["header hourglass"];
+                        // Refresh forces the hourglass to paint before the UI thread blocks on the
+                        // download.
                         lblPreviewBox.Refresh();
-                        // The not-found icon is left in place because updatePreview is not called
-                        // here, while the selection falls back to a default scheme.
-                        ColorScheme = new ColorScheme();
-                    } else
-                    {
-                        ColorScheme = new ColorScheme(scheme);
-                        ColorScheme.Code = code;
-                        Main.DownloadSchemeCache.Add(ColorScheme);
-                        // Keeps the download cache at no more than 12 schemes.
-                        Main.DownloadSchemeCache.RemoveFromTopIfOver(12);
-                        updatePreview();
+                        string scheme;
+                        DateTime now = DateTime.Now;
+                        scheme = downloadText(url);
+                        TimeSpan difference = DateTime.Now - now;
+                        // Pads the total wait to at least 500 ms so the hourglass doesn't just
+                        // flicker. For example, a 120 ms download sleeps 380 ms, and a 700 ms download
+                        // doesn't sleep.
+                        int delay = 500 - (int)difference.TotalMilliseconds;
+                        if (delay > 0)
+                        {
+                            Thread.Sleep(delay); // For a seamless experience
+                        }
+
+                        // Show scheme
+                        if (scheme == "")
+                        {
+                            lblPreviewBox.BackColor = Color.White;
+                            lblPreviewBox.Image = FormsApp.Icons["header file not found"];
+                            lblPreviewBox.Refresh();
+                            // The not-found icon is left in place because updatePreview is not called
+                            // here, while the selection falls back to a default scheme.
+                            ColorScheme = new ColorScheme();
+                        } else
+                        {
+                            ColorScheme = new ColorScheme(scheme);
+                            ColorScheme.Code = code;
+                            Main.DownloadSchemeCache.Add(ColorScheme);
+                            // Keeps the download cache at no more than 12 schemes.
+                            Main.DownloadSchemeCache.RemoveFromTopIfOver(12);
+                            updatePreview();
+                        }
                     }
                 }
             }
-            setWorking(false);
+            finally
+            {
+                setWorking(false);
+            }
         }
 
         private void SelectScheme_Shown(object sender, EventArgs e)
