@@ -951,21 +951,23 @@ internal static partial class Stm
             int i;
             SimpleXML.Node nd;
             bool success = false;
+            bool cleared = false;
             string errorText = "";
 
             try
             {
-                // The file name is cleared first so a failed open does not leave the previous
-                // name.
-                fileName = "";
                 trdr = File.OpenText(filePath);
                 success = reader.Parse(trdr);
                 errorText = reader.ErrorText;
                 if (success)
                 { 
                     // The program is cleared only after the file parses, so a parse error leaves
-                    // the current program in place, though the name and folder below still change.
+                    // the current program in place with its changed flag.
                     this.clear();
+                    cleared = true;
+                    // The file name is cleared with the program, so a failed open does not leave
+                    // the previous name.
+                    fileName = "";
                     doc = reader.Document;
 
                     // Reading stops at the first unknown node or bad function; functions read
@@ -998,8 +1000,11 @@ internal static partial class Stm
                     }
                 }
                 trdr.Close();
-                fileName = Path.GetFileName(filePath);
-                FileFolder = Path.GetDirectoryName(filePath);
+                if (cleared)
+                {
+                    fileName = Path.GetFileName(filePath);
+                    FileFolder = Path.GetDirectoryName(filePath);
+                }
                 this.refreshFunctionColors();
                 this.Show("Main");
             }
@@ -1023,8 +1028,11 @@ internal static partial class Stm
             main.Parameters.Clear();
             main.ReturnType = Exp.BaseType.None;
             main.IsMain = true;
-            // Open clears the changed flag even when the file failed to load.
-            changed = false;
+            // Open clears the changed flag whenever the old program was replaced, even if loading then failed.
+            if (cleared)
+            {
+                changed = false;
+            }
             return new OpenSaveResult(success, errorText);
         }
         private void refreshFunctionColors()

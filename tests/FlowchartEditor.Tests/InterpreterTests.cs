@@ -198,6 +198,12 @@ namespace FlowchartEditor.Tests
                     Assert.Equal(first.GetFunctionXML(i), second.GetFunctionXML(i));
                 Assert.Equal("Test|Tests|Sums", second.ProgramName + "|" + second.Authors + "|" + second.About);
 
+                // a file that does not parse leaves an edited chart as it was, still to be saved
+                second.MarkChanged();
+                Assert.False(second.Open(Charts.Write("broken.fprg", "<flowgorithm>")).Success);
+                Assert.True(second.Changed);
+                Assert.Equal(first.GetFunctionXML(0), second.GetFunctionXML(0));
+
                 // saving again keeps the foreign entries as they were and counts this user's saves
                 Assert.True(second.Save(App.TempFile("saved-2.fprg")).Success);
                 List<string> once = attributes(App.TempFile("saved-1.fprg")), twice = attributes(App.TempFile("saved-2.fprg"));
