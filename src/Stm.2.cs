@@ -817,7 +817,7 @@ static partial class Stm
                         x = new Token(z.Text, z.ID, prec(z.ID) + paren);  // operator stack top may be an
                         // '>=' pops operators of equal level, so binary operators at the same
                         // level group left to right: "a-b-c" becomes (a-b)-c.
-                        while (opers.Count >= 1 && opers.Top().Level >= x.Level) // operator with lower precedence (before me)
+                        while (x.Type != Type.Unary && opers.Count >= 1 && opers.Top().Level >= x.Level) // operator with lower precedence (before me)
                         {
                             y = opers.Pop();  // then it goes on operand stack.
                             switch (y.Type)

@@ -288,6 +288,7 @@ namespace FlowchartEditor.Tests
         [InlineData("6 / 3", "2")]
         [InlineData("-7 mod 3 + 10 % 4", "1")]
         [InlineData("2 ^ 10", "1024")]
+        [InlineData("- -7 * 2", "14")]
         [InlineData("0.1 + 0.2", "0.3")]
         [InlineData("7 mod (i - 2)", "ModulusByZero()")]
         [InlineData("9223372036854775807 + 1", "Overflow(Operator=Add)")]
