@@ -788,7 +788,7 @@ internal static partial class Stm
         private Shape shape;
         private Spacer spacer;
         private bool alwaysBreak;
-        private string expressionText;
+        private string expressionText = "";
 
         /// <summary>
         /// Breakpoints draw no incoming arrow.
