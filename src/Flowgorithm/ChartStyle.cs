@@ -180,14 +180,14 @@ internal class ChartStyle : Flowchart.NamedList {
         Clear();
     }
     public ChartStyle(string iniText) {
-        LoadINI((TextReader)(new StringReader(iniText)));
+        LoadINI(new StringReader(iniText));
     }
     public ChartStyle(string code, byte [] iniText) {
-        LoadINI((TextReader)(new StringReader(System.Text.Encoding.UTF8.GetString(iniText))));
+        LoadINI(new StringReader(System.Text.Encoding.UTF8.GetString(iniText)));
         Code = code;
     }
     public ChartStyle(byte [] iniText) {
-        LoadINI((TextReader)(new StringReader(System.Text.Encoding.UTF8.GetString(iniText))));
+        LoadINI(new StringReader(System.Text.Encoding.UTF8.GetString(iniText)));
     }
     /// <summary>
     /// Code is cleared so a duplicated style does not share the original's key in a ChartStyleList,
