@@ -26,7 +26,7 @@ namespace Flowchart {
 			CanSelect = true;
 			bufferImage = new Bitmap(1, 1);
 			Chart = new Stm.Function("Startup");
-			Chart.Font = new System.Drawing.Font(
+			Font = new System.Drawing.Font(
 				FontFamily.GenericSansSerif, 9);
 			MinShapeWidth = 12;
 			MaxTextWidthRatio = 12;
