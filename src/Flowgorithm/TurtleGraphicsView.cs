@@ -24,6 +24,9 @@ namespace Flowgorithm
         // Turtles heading direction as saved content from the fixed buffer (Start direction of the line bundle accumulated in the buffer.)
         private double startAngle;
 
+        // Line color index as saved content from the fixed buffer (Start color of the line bundle accumulated in the buffer.)
+        private int startLineIndex;
+
         // Stores graphical actions entered. (with some possible cleanup)
         private FiniteBuffer list;
 
@@ -162,6 +165,7 @@ namespace Flowgorithm
             // Default turtle positions.
             startAngle = 90.0;
             startPosition = new Coordinates(0, 0);
+            startLineIndex = 0;
             angle = 90.0;
             position = new Coordinates(0, 0);
 
@@ -229,8 +233,8 @@ namespace Flowgorithm
         {
             set
             {
-                // draw() and GenerateSVG read palette[0], so the array must hold at least one
-                // colour.
+                // draw() and GenerateSVG read the start colour from it, so the array must hold at
+                // least one colour.
                 palette = value;
             }
         }
@@ -509,8 +513,8 @@ namespace Flowgorithm
             }
 
             // When the buffer is full, the oldest command's effect is folded into
-            // startPosition/startAngle. Replaying the buffer from those start values then still
-            // ends at the current turtle position and heading.
+            // startPosition/startAngle/startLineIndex. Replaying the buffer from those start
+            // values then still ends at the current turtle position, heading and colour.
             if (list.Count == list.Capacity)
             {
                 // Shift out the first entry.
@@ -530,7 +534,7 @@ namespace Flowgorithm
         }
 
         /// <summary>
-        /// Shifts the first item out of the drawing buffer.  Records the input into the background image position and angle.
+        /// Shifts the first item out of the drawing buffer.  Records the input into the background image position, angle and color.
         /// </summary>
         private void absorbFirst()
         {
@@ -552,6 +556,9 @@ namespace Flowgorithm
                 case ActionCode.Home:
                     startPosition = new Coordinates(0.0, 0.0);
                     startAngle = 90.0;
+                    break;
+                case ActionCode.Color:
+                    startLineIndex = (int)c.Value;
                     break;
             }
 
@@ -607,12 +614,12 @@ namespace Flowgorithm
                         list[last] = prior;
                         break;
                     case ActionCode.Color:
-                        // Only the last of consecutive colour changes matters, because no line was
-                        // drawn in between.
+                    case ActionCode.Angle:
+                        // Only the last of consecutive colour or heading changes matters, because
+                        // no line was drawn in between.
                         prior.Value = cmd.Value;
                         list[last] = prior;
                         break;
-                    case ActionCode.Angle:
                     case ActionCode.Home:
                         return;
                 }
@@ -731,10 +738,10 @@ namespace Flowgorithm
         /// </summary>
         private void draw()
         {
-            // The colour resets to palette[0] because Color commands in the buffer are replayed
-            // from the start. Pens are rebuilt here so that PenSize and TurtleColor changes take
-            // effect.
-            lineColor = palette[0];
+            // The colour resets to the start colour because Color commands in the buffer are
+            // replayed from the start. Pens are rebuilt here so that PenSize and TurtleColor
+            // changes take effect.
+            lineColor = palette[startLineIndex % palette.Length];
             linePen = new Pen(lineColor, (float)penWidth);
             turtlePen = new Pen(turtleColor, (float)penWidth);
             // A fresh bitmap is created at the current pixel size, replacing the previous blank
@@ -930,7 +937,8 @@ namespace Flowgorithm
                         }
                         break;
                     case ActionCode.Angle:
-                        sb.Append("seth " + c.Value.ToString());
+                        // Logo's heading 0 is north and turns clockwise: 90 - heading.
+                        sb.Append("seth " + calcTurn(90, -c.Value).ToString());
                         break;
                     case ActionCode.Home:
                         sb.Append("home");
@@ -1014,7 +1022,7 @@ namespace Flowgorithm
             double width, height;
             int i;
             int w;
-            Color color = palette[0];
+            Color color = palette[startLineIndex % palette.Length];
 
             // Used for iterating along to create paths.
             heading = startAngle;

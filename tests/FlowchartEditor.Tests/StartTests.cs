@@ -124,6 +124,13 @@ namespace FlowchartEditor.Tests
             string svg = App.Run(() => { handler("btnRun_Click"); return GUI.Turtle.ToSVG(); });
             Assert.Contains("d = \"M 0 0 L 0 -100 L 50 -100\"/>", svg);
             Assert.Equal("fd 100 rt 90 fd 50 lt 45", App.Run(() => GUI.Turtle.ToLogo()).Trim());
+
+            // 13 commands overflow a buffer of 10, so the pen colour is shifted out of it
+            open("colour.fprg", Charts.Chart("Main", "", "", "<declare name=\"i\" type=\"Integer\" array=\"False\" size=\"\"/>\n<pen color=\"red\"/>\n" +
+                "<for variable=\"i\" start=\"1\" end=\"6\" direction=\"inc\" step=\"1\">\n<forward expression=\"1\" pen=\"down\"/>\n<turn expression=\"90\" rotate=\"left\"/>\n</for>"));
+            svg = App.Run(() => { GUI.Turtle.SetBufferSize(10); handler("btnRun_Click"); string drawn = GUI.Turtle.ToSVG(); GUI.Turtle.SetBufferSize(1000); return drawn; });
+            Assert.Contains("stroke = \"#E02030\"", svg);
+            Assert.DoesNotContain("stroke = \"#101010\"", svg);
         }
 
         [Fact]
